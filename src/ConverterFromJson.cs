@@ -26,8 +26,7 @@ namespace JsonConverterFromStream
             {
                 // JSON text "null" or whitespace deserializes to null without throwing, so null
                 // can also mean empty input.
-                var convertedObject = JsonConvert.DeserializeObject<MetilDocumentTemp>(metilStream);
-                return convertedObject;
+                return JsonConvert.DeserializeObject<MetilDocumentTemp>(metilStream);
 
             }
             catch (Exception)
@@ -41,8 +40,7 @@ namespace JsonConverterFromStream
         {
             try
             {
-                var convertedObject = JsonConvert.DeserializeObject<AnalysisDocument>(analysisStream);
-                return convertedObject;
+                return JsonConvert.DeserializeObject<AnalysisDocument>(analysisStream);
 
             }
             catch (Exception)
@@ -56,8 +54,7 @@ namespace JsonConverterFromStream
         {
             try
             {
-                var convertedObject = JsonConvert.DeserializeObject<Cruiser.Documents.Communication.Models.Metadata>(metadataStream);
-                return convertedObject;
+                return JsonConvert.DeserializeObject<Cruiser.Documents.Communication.Models.Metadata>(metadataStream);
             }
             catch (Exception)
             {
@@ -75,8 +72,7 @@ namespace JsonConverterFromStream
                 var convertedObject = JsonConvert.DeserializeObject<List<KeyValuePair<string, string>>>(probeListStream);
                 // A repeated key or a null key makes ToDictionary throw, and the whole list is
                 // returned as null; a null list from "null" input also lands in the catch.
-                var dictionary = convertedObject.ToDictionary(x => x.Key, x => x.Value);
-                return dictionary;
+                return convertedObject.ToDictionary(x => x.Key, x => x.Value);
 
             }
             catch (Exception)
@@ -92,8 +88,7 @@ namespace JsonConverterFromStream
             {
                 // Unlike the probe list, the machine list is a plain JSON object; on a duplicate
                 // property the later value is normally kept.
-                var convertedObject = JsonConvert.DeserializeObject<Dictionary<string, string>>(machineListStream);
-                return convertedObject;
+                return JsonConvert.DeserializeObject<Dictionary<string, string>>(machineListStream);
 
             }
             catch (Exception)
@@ -117,8 +112,7 @@ namespace JsonConverterFromStream
                     {
                         // A JSON null discriminator gives empty text here, the same as when it is
                         // absent.
-                        string traceLog = traceLogObject.GetValue("discriminator").ToString();
-                        return traceLog;
+                        return traceLogObject.GetValue("discriminator").ToString();
                     }
                 }
                 return "";
